@@ -35,12 +35,12 @@ namespace VRAM_calculator_1
                 // Width × height × bits per pixel, divided by 8 for bytes and by 1024 twice for
                 // MiB, then scaled by refresh rate. Example: 1920 × 1080 × 32 / 8 / 1024 / 1024 ×
                 // 60 ≈ 474.6, printed as 475.
-                double VRAM2 = UserInputPixel * UserInputSecondPixel * UserInputColorDepth / 8 / 1024 / 1024 * RefreshRate;
-                Console.WriteLine("The ammount of VRAM being used by the resolution and hz combined is: " + Convert.ToInt32(VRAM2));
+                double VRAM = UserInputPixel * UserInputSecondPixel * UserInputColorDepth / 8 / 1024 / 1024 * RefreshRate;
+                Console.WriteLine("The ammount of VRAM being used by the resolution and hz combined is: " + Convert.ToInt32(VRAM));
                 // Doubles the unrounded value before rounding, so 474.6 gives 949 rather than 2 ×
                 // 475 = 950.
-                Int32 VRAM2Rounded = Convert.ToInt32(VRAM2 * 2);
-                Console.WriteLine("The ammount of VRAM recommended: " + VRAM2Rounded);
+                Int32 RecommendedVRAM = Convert.ToInt32(VRAM * 2);
+                Console.WriteLine("The ammount of VRAM recommended: " + RecommendedVRAM);
                 Console.Write("Type \"s\" to use VRAM calculator again! \nOr you can press enter to leave. ");
                 return Console.ReadLine();
             }
